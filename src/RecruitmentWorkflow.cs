@@ -6,8 +6,6 @@ namespace RecruitmentProcess
     using System;
     using System.ComponentModel.Design;
     using System.Workflow.ComponentModel;
-    using System.Workflow.ComponentModel.Compiler;
-    using System.Workflow.ComponentModel.Serialization;
     using System.Workflow.Activities;
     using System.Workflow.Runtime;
     using System.Diagnostics;
@@ -82,17 +80,17 @@ namespace RecruitmentProcess
                 // Forced to 1 (100%) here so that the approval condition that follows in the same
                 // event-driven sequence sees the task as finished.
                 this.onTaskChangedInitialClearanceAfterProperties.PercentComplete = 1f;
-                // The remarks are read from the before-change snapshot, not the after-change one,
-                // so the saved value is the Remarks text held before this edit. If the task has no
-                // Remarks entry, the lookup or ToString throws and the catch below handles it.
-                string initialRemarks = onTaskChangedInitialClearanceBeforeProperties.ExtendedProperties["Remarks"].ToString();
+                // The remarks are read from the after-change snapshot, so the saved value is the
+                // Remarks text of this edit. If the task has no Remarks entry, the lookup or
+                // ToString throws and the catch below handles it.
+                string initialRemarks = onTaskChangedInitialClearanceAfterProperties.ExtendedProperties["Remarks"].ToString();
                 SPListItem currentItem = workflowProperties.Item;
                 // The remarks are copied only when the application list defines an InitialRemarks
                 // column. Without that column they are dropped silently.
                 if (currentItem != null && currentItem.Fields.ContainsField("InitialRemarks"))
                 {
-                    // Only the field value is set here; no Update call follows in this handler.
                     currentItem["InitialRemarks"] = initialRemarks;
+                    currentItem.Update();
                 }
             }
             catch (Exception ex)
@@ -106,7 +104,7 @@ namespace RecruitmentProcess
         /// <summary>
         /// Decides the InitialClearance branch: true sends the workflow to TechnicalClearance,
         /// false to Rejected. Both parts must hold, so a task marked 100% complete whose Status
-        /// lacks "Approved" takes the false branch.
+        /// is not "Approved" takes the false branch.
         /// </summary>
         private void InitialClearanceApprovalProcess(object sender, ConditionalEventArgs e)
         {
@@ -115,9 +113,8 @@ namespace RecruitmentProcess
             {
                 // PercentComplete is a fraction of one, so 1 means 100%. The Invoked handler has
                 // already set it to 1 before this condition runs, which leaves the Status text as
-                // the only test. A Status value such as "Not Approved" also contains "Approved"
-                // and passes.
-                if (this.onTaskChangedInitialClearanceAfterProperties.PercentComplete == 1 && this.onTaskChangedInitialClearanceAfterProperties.ExtendedProperties["Status"].ToString().Contains("Approved"))
+                // the only test.
+                if (this.onTaskChangedInitialClearanceAfterProperties.PercentComplete == 1 && this.onTaskChangedInitialClearanceAfterProperties.ExtendedProperties["Status"].ToString() == "Approved")
                 {
                     e.Result = true;
                 }
@@ -147,9 +144,8 @@ namespace RecruitmentProcess
                 {
                     if (currentItem.Fields.ContainsField("TechnicalInterviewAssignedTo"))
                     {
-                        // The column value is taken as text. An empty column makes ToString throw,
-                        // the catch below handles it, and the rest of the setup is skipped.
-                        createTaskTechnicalClearanceTaskProperties.AssignedTo = currentItem["TechnicalInterviewAssignedTo"].ToString();
+                        // The column value is taken as text; an empty column gives an empty string.
+                        createTaskTechnicalClearanceTaskProperties.AssignedTo = SharePointHelper.GetFieldValue(currentItem, "TechnicalInterviewAssignedTo");
                     }
                     if (currentItem.Fields.ContainsField("InitialRemarks"))
                     {
@@ -158,11 +154,11 @@ namespace RecruitmentProcess
                         // second entry, which would happen with a duplicate key.
                         if (createTaskTechnicalClearanceTaskProperties.ExtendedProperties.ContainsKey("InitialComments"))
                         {
-                            createTaskTechnicalClearanceTaskProperties.ExtendedProperties["InitialComments"] = currentItem["InitialRemarks"].ToString();
+                            createTaskTechnicalClearanceTaskProperties.ExtendedProperties["InitialComments"] = SharePointHelper.GetFieldValue(currentItem, "InitialRemarks");
                         }
                         else
                         {
-                            createTaskTechnicalClearanceTaskProperties.ExtendedProperties.Add("InitialComments", currentItem["InitialRemarks"].ToString());
+                            createTaskTechnicalClearanceTaskProperties.ExtendedProperties.Add("InitialComments", SharePointHelper.GetFieldValue(currentItem, "InitialRemarks"));
                         }
                     }
                 }
@@ -188,14 +184,15 @@ namespace RecruitmentProcess
                 this.onTaskChangedTechnicalClearanceAfterProperties = (Microsoft.SharePoint.Workflow.SPWorkflowTaskProperties)onTaskChangedTechnicalClearance.AfterProperties;
                 this.onTaskChangedTechnicalClearanceBeforeProperties = (Microsoft.SharePoint.Workflow.SPWorkflowTaskProperties)onTaskChangedTechnicalClearance.BeforeProperties;
                 this.onTaskChangedTechnicalClearanceAfterProperties.PercentComplete = 1f;
-                // Like the screening remarks, the value is taken from the before-change snapshot.
-                string TechnicalInterviewRemarks = onTaskChangedTechnicalClearanceBeforeProperties.ExtendedProperties["Remarks"].ToString();
+                // Like the screening remarks, the value is taken from the after-change snapshot.
+                string TechnicalInterviewRemarks = onTaskChangedTechnicalClearanceAfterProperties.ExtendedProperties["Remarks"].ToString();
                 SPListItem currentItem = workflowProperties.Item;
                 // The remarks are copied only when the list defines a TechnicalInterviewRemarks
                 // column.
                 if (currentItem != null && currentItem.Fields.ContainsField("TechnicalInterviewRemarks"))
                 {
                     currentItem["TechnicalInterviewRemarks"] = TechnicalInterviewRemarks;
+                    currentItem.Update();
                 }
             }
             catch (Exception ex)
@@ -207,15 +204,14 @@ namespace RecruitmentProcess
         }
 
         /// <summary>
-        /// Attached in the designer to the branch of ifElseActivityTechnicalClearance that holds no
-        /// SetState activity, so a true result leaves the workflow in TechnicalClearance; false
-        /// goes to Rejected.
+        /// Attached in the designer to the branch of ifElseActivityTechnicalClearance whose SetState
+        /// activity sends the workflow to HRClearance on a true result; false goes to Rejected.
         /// </summary>
         private void TechnicalClearanceApprovalProcess(object sender, ConditionalEventArgs e)
         {
             try
             {
-                if (this.onTaskChangedTechnicalClearanceAfterProperties.PercentComplete == 1 && this.onTaskChangedTechnicalClearanceAfterProperties.ExtendedProperties["Status"].ToString().Contains("Approved"))
+                if (this.onTaskChangedTechnicalClearanceAfterProperties.PercentComplete == 1 && this.onTaskChangedTechnicalClearanceAfterProperties.ExtendedProperties["Status"].ToString() == "Approved")
                 {
                     e.Result = true;
                 }
@@ -256,17 +252,68 @@ namespace RecruitmentProcess
 
         private void onTaskChangedHRClearance_Invoked(object sender, ExternalDataEventArgs e)
         {
-
+            try
+            {
+                this.onTaskChangedHRClearanceAfterProperties = (Microsoft.SharePoint.Workflow.SPWorkflowTaskProperties)onTaskChangedHRClearance.AfterProperties;
+                this.onTaskChangedHRClearanceBeforeProperties = (Microsoft.SharePoint.Workflow.SPWorkflowTaskProperties)onTaskChangedHRClearance.BeforeProperties;
+                this.onTaskChangedHRClearanceAfterProperties.PercentComplete = 1f;
+                string HRRemarks = onTaskChangedHRClearanceAfterProperties.ExtendedProperties["Remarks"].ToString();
+                SPListItem currentItem = workflowProperties.Item;
+                // The remarks are copied only when the list defines an HRRemarks column.
+                if (currentItem != null && currentItem.Fields.ContainsField("HRRemarks"))
+                {
+                    currentItem["HRRemarks"] = HRRemarks;
+                    currentItem.Update();
+                }
+            }
+            catch (Exception ex)
+            {
+                EventLog.WriteEntry("Recruitment Workflow", ex.StackTrace, EventLogEntryType.Error);
+                LogToHistoryListActivity logToHistoryListActivity = new LogToHistoryListActivity();
+                logToHistoryListActivity.HistoryDescription = ex.StackTrace;
+            }
         }
 
+        /// <summary>
+        /// Decides the HRClearance branch: true sends the workflow to Accepted, false to Rejected.
+        /// </summary>
         private void HRClearanceApprovalProcess(object sender, ConditionalEventArgs e)
         {
-
+            try
+            {
+                if (this.onTaskChangedHRClearanceAfterProperties.PercentComplete == 1 && this.onTaskChangedHRClearanceAfterProperties.ExtendedProperties["Status"].ToString() == "Approved")
+                {
+                    e.Result = true;
+                }
+                else
+                {
+                    e.Result = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                EventLog.WriteEntry("Recruitment Workflow", ex.StackTrace, EventLogEntryType.Error);
+                LogToHistoryListActivity logToHistoryListActivity = new LogToHistoryListActivity();
+                logToHistoryListActivity.HistoryDescription = ex.StackTrace;
+            }
         }
 
         private void createTaskAccepted_MethodInvoking(object sender, EventArgs e)
         {
-
+            try
+            {
+                createTaskAcceptedTaskId = Guid.NewGuid();
+                createTaskAcceptedTaskProperties.Title = "Accepted";
+                createTaskAcceptedTaskProperties.AssignedTo = "HRGroup";
+                createTaskAcceptedTaskProperties.TaskType = 1;
+                createTaskAcceptedTaskProperties.DueDate = DateTime.Today.AddDays(5);
+            }
+            catch (Exception ex)
+            {
+                EventLog.WriteEntry("Recruitment Workflow", ex.StackTrace, EventLogEntryType.Error);
+                LogToHistoryListActivity logToHistoryListActivity = new LogToHistoryListActivity();
+                logToHistoryListActivity.HistoryDescription = ex.StackTrace;
+            }
         }
 
         private void onTaskChangedAccepted_Invoked(object sender, ExternalDataEventArgs e)
@@ -276,7 +323,20 @@ namespace RecruitmentProcess
 
         private void createTaskRejected_MethodInvoking(object sender, EventArgs e)
         {
-
+            try
+            {
+                createTaskRejectedTaskId = Guid.NewGuid();
+                createTaskRejectedTaskProperties.Title = "Rejected";
+                createTaskRejectedTaskProperties.AssignedTo = "HRGroup";
+                createTaskRejectedTaskProperties.TaskType = 1;
+                createTaskRejectedTaskProperties.DueDate = DateTime.Today.AddDays(5);
+            }
+            catch (Exception ex)
+            {
+                EventLog.WriteEntry("Recruitment Workflow", ex.StackTrace, EventLogEntryType.Error);
+                LogToHistoryListActivity logToHistoryListActivity = new LogToHistoryListActivity();
+                logToHistoryListActivity.HistoryDescription = ex.StackTrace;
+            }
         }
 
         private void onTaskChangedRejected_Invoked(object sender, ExternalDataEventArgs e)

@@ -49,6 +49,7 @@ namespace RecruitmentProcess
             ActivityBind activitybind24 = new ActivityBind();
             CorrelationToken correlationtoken8 = new CorrelationToken();
             ActivityBind activitybind25 = new ActivityBind();
+            this.setStateActivityHRClearance = new SetStateActivity();
             this.setStateActivityTechRejected = new SetStateActivity();
             this.setStateActivityHRRejected = new SetStateActivity();
             this.setStateActivityHRAccepted = new SetStateActivity();
@@ -96,6 +97,11 @@ namespace RecruitmentProcess
             this.InitialClearance = new StateActivity();
             this.InterviewApplicationReceived = new StateActivity();
             // 
+            // setStateActivityHRClearance
+            // 
+            this.setStateActivityHRClearance.Name = "setStateActivityHRClearance";
+            this.setStateActivityHRClearance.TargetStateName = "HRClearance";
+            // 
             // setStateActivityTechRejected
             // 
             this.setStateActivityTechRejected.Name = "setStateActivityTechRejected";
@@ -128,6 +134,7 @@ namespace RecruitmentProcess
             // 
             // ifElseBranchActivityHRClearance
             // 
+            this.ifElseBranchActivityHRClearance.Activities.Add(this.setStateActivityHRClearance);
             codecondition1.Condition += new EventHandler<ConditionalEventArgs>(this.TechnicalClearanceApprovalProcess);
             this.ifElseBranchActivityHRClearance.Condition = codecondition1;
             this.ifElseBranchActivityHRClearance.Name = "ifElseBranchActivityHRClearance";
@@ -479,6 +486,7 @@ namespace RecruitmentProcess
             this.CanModifyActivities = false;
         }
 
+        private SetStateActivity setStateActivityHRClearance;
         private SetStateActivity setStateActivityHRRejected;
         private SetStateActivity setStateActivityHRAccepted;
         private IfElseBranchActivity ifElseBranchActivityHRRejected;

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Workflow;
 using System.Workflow.Activities;
 using System.Workflow.ComponentModel;
-using System.Workflow.ComponentModel.Compiler;
-using System.Workflow.ComponentModel.Serialization;
 using System.Workflow.Runtime;
 using Microsoft.SharePoint;
 using Microsoft.SharePoint.Workflow;
