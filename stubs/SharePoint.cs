@@ -153,8 +153,8 @@ namespace Microsoft.SharePoint.Workflow
             workflow.Raise(activity =>
             {
                 OnTaskChanged changed = activity as OnTaskChanged;
-                object tiedTask;
-                if (changed == null || !workflow.Correlations.TryGetValue(changed.CorrelationToken.Key, out tiedTask) || !tiedTask.Equals(taskId))
+                Guid tiedTask;
+                if (changed == null || !workflow.Correlations.TryGetValue(changed.CorrelationToken.Key, out tiedTask) || tiedTask != taskId)
                 {
                     return false;
                 }
@@ -183,8 +183,8 @@ namespace Microsoft.SharePoint.WorkflowActions
     // Puts a task into the host's task list and ties its correlation token to the task's id.
     public class CreateTask : CallExternalMethodActivity
     {
-        public static readonly DependencyProperty TaskIdProperty = new DependencyProperty(Guid.Empty);
-        public static readonly DependencyProperty TaskPropertiesProperty = new DependencyProperty(null);
+        public static readonly DependencyProperty TaskIdProperty = new DependencyProperty();
+        public static readonly DependencyProperty TaskPropertiesProperty = new DependencyProperty();
 
         public int ListItemId { get; set; }
         public HybridDictionary SpecialPermissions { get; set; }
@@ -201,15 +201,14 @@ namespace Microsoft.SharePoint.WorkflowActions
     // Takes a change of the task that its correlation token is tied to.
     public class OnTaskChanged : HandleExternalEventActivity
     {
-        public static readonly DependencyProperty TaskIdProperty = new DependencyProperty(Guid.Empty);
-        public static readonly DependencyProperty BeforePropertiesProperty = new DependencyProperty(null);
-        public static readonly DependencyProperty AfterPropertiesProperty = new DependencyProperty(null);
+        public static readonly DependencyProperty TaskIdProperty = new DependencyProperty();
+        public static readonly DependencyProperty BeforePropertiesProperty = new DependencyProperty();
+        public static readonly DependencyProperty AfterPropertiesProperty = new DependencyProperty();
 
         public string Executor { get; set; }
 
         public Guid TaskId
         {
-            get { return (Guid)GetValue(TaskIdProperty); }
             set { SetValue(TaskIdProperty, value); }
         }
 
@@ -228,7 +227,7 @@ namespace Microsoft.SharePoint.WorkflowActions
 
     public class OnWorkflowActivated : HandleExternalEventActivity
     {
-        public static readonly DependencyProperty WorkflowPropertiesProperty = new DependencyProperty(null);
+        public static readonly DependencyProperty WorkflowPropertiesProperty = new DependencyProperty();
 
         internal SPWorkflowActivationProperties WorkflowProperties
         {

@@ -8,11 +8,8 @@ namespace System.Workflow.ComponentModel
 
     public class DependencyProperty
     {
-        internal readonly object DefaultValue;
-
-        internal DependencyProperty(object defaultValue)
+        internal DependencyProperty()
         {
-            DefaultValue = defaultValue;
         }
     }
 
@@ -78,7 +75,8 @@ namespace System.Workflow.ComponentModel
             {
                 return bind.GetRuntimeValue(this);
             }
-            return values.TryGetValue(property, out value) ? value : property.DefaultValue;
+            values.TryGetValue(property, out value);
+            return value;
         }
 
         protected void SetValue(DependencyProperty property, object value)
@@ -253,8 +251,8 @@ namespace System.Workflow.Activities
 
     public class StateMachineWorkflowActivity : StateActivity
     {
-        // Each correlation token, by owner and name, is tied to the value of the activity that created it.
-        internal readonly Dictionary<string, object> Correlations = new Dictionary<string, object>();
+        // Each correlation token, by owner and name, is tied to the task that was created with it.
+        internal readonly Dictionary<string, Guid> Correlations = new Dictionary<string, Guid>();
         internal WorkflowHost Host;
         internal string NextState;
 
