@@ -75,8 +75,8 @@ namespace RecruitmentProcess
                 // The designer binds AfterProperties and BeforeProperties to these same fields.
                 // Reading them back from the activity keeps the fields current even if the binding
                 // has not yet pushed the values.
-                this.onTaskChangedInitialClearanceAfterProperties = (Microsoft.SharePoint.Workflow.SPWorkflowTaskProperties)onTaskChangedInitialClearance.AfterProperties;
-                this.onTaskChangedInitialClearanceBeforeProperties = (Microsoft.SharePoint.Workflow.SPWorkflowTaskProperties)onTaskChangedInitialClearance.BeforeProperties;
+                this.onTaskChangedInitialClearanceAfterProperties = onTaskChangedInitialClearance.AfterProperties;
+                this.onTaskChangedInitialClearanceBeforeProperties = onTaskChangedInitialClearance.BeforeProperties;
                 // Forced to 1 (100%) here so that the approval condition that follows in the same
                 // event-driven sequence sees the task as finished.
                 this.onTaskChangedInitialClearanceAfterProperties.PercentComplete = 1f;
@@ -181,8 +181,8 @@ namespace RecruitmentProcess
         {
             try
             {
-                this.onTaskChangedTechnicalClearanceAfterProperties = (Microsoft.SharePoint.Workflow.SPWorkflowTaskProperties)onTaskChangedTechnicalClearance.AfterProperties;
-                this.onTaskChangedTechnicalClearanceBeforeProperties = (Microsoft.SharePoint.Workflow.SPWorkflowTaskProperties)onTaskChangedTechnicalClearance.BeforeProperties;
+                this.onTaskChangedTechnicalClearanceAfterProperties = onTaskChangedTechnicalClearance.AfterProperties;
+                this.onTaskChangedTechnicalClearanceBeforeProperties = onTaskChangedTechnicalClearance.BeforeProperties;
                 this.onTaskChangedTechnicalClearanceAfterProperties.PercentComplete = 1f;
                 // Like the screening remarks, the value is taken from the after-change snapshot.
                 string TechnicalInterviewRemarks = onTaskChangedTechnicalClearanceAfterProperties.ExtendedProperties["Remarks"].ToString();
@@ -254,8 +254,8 @@ namespace RecruitmentProcess
         {
             try
             {
-                this.onTaskChangedHRClearanceAfterProperties = (Microsoft.SharePoint.Workflow.SPWorkflowTaskProperties)onTaskChangedHRClearance.AfterProperties;
-                this.onTaskChangedHRClearanceBeforeProperties = (Microsoft.SharePoint.Workflow.SPWorkflowTaskProperties)onTaskChangedHRClearance.BeforeProperties;
+                this.onTaskChangedHRClearanceAfterProperties = onTaskChangedHRClearance.AfterProperties;
+                this.onTaskChangedHRClearanceBeforeProperties = onTaskChangedHRClearance.BeforeProperties;
                 this.onTaskChangedHRClearanceAfterProperties.PercentComplete = 1f;
                 string HRRemarks = onTaskChangedHRClearanceAfterProperties.ExtendedProperties["Remarks"].ToString();
                 SPListItem currentItem = workflowProperties.Item;
